@@ -29,7 +29,6 @@ public class FireNode : UnityEngine.MonoBehaviour
         }
         if ((burnstate == 1))
         {
-            object temp_emitter;
             UnityEngine.Vector3 velocity = ((UnityEngine.Component)(this)).rigidbody.velocity;
             // Upward drift is added each step so flames rise until the rigidbody sleeps.
             velocity.y += (8 * UnityEngine.Time.deltaTime);
@@ -37,7 +36,6 @@ public class FireNode : UnityEngine.MonoBehaviour
             if (((UnityEngine.Component)(this)).rigidbody.IsSleeping())
             {
                 burnstate = 2;
-                temp_emitter = ((UnityEngine.Component)(this)).gameObject.GetComponent("EllipsoidParticleEmitter");
                 // Removing the rigidbody freezes the flame, so the sleep check never runs again;
                 // burnstate 2 also keeps it out of this block.
                 UnityEngine.Object.Destroy(((UnityEngine.Component)(this)).rigidbody);
