@@ -6,9 +6,6 @@ public class FireNode : UnityEngine.MonoBehaviour
 	private int fuelLeft;
 
 	private int burnstate;
-    public FireNode()
-    {
-    }
     public void Start()
     {
         // Lifetime is counted in physics steps, so at the default fixed step of 0.02 s this burns

@@ -8,9 +8,6 @@ public class fire : UnityEngine.MonoBehaviour
     private float fireRate = 0.025f;
     
     private float nextFire = 0;
-    public fire()
-    {
-    }
     public void FixedUpdate()
     {
 
